@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public class GameManager : MonoBehaviour {
+public partial class GameManager : MonoBehaviour {
 
 	#region Enums, structs and classes
 
@@ -10,19 +10,9 @@ public class GameManager : MonoBehaviour {
 		Sheep
 	}
 
-	public enum State {	// an Enumeration with all the game states
-		Dead,
-		Trigger,
-	}
-
 	public enum Timeline {
 		Past,
 		Future	
-	}
-
-	public enum SheepType {
-		SheepAndWolf,
-		SheepAndAxe   
 	}
 
 	#endregion
@@ -62,18 +52,14 @@ public class GameManager : MonoBehaviour {
 
 	}
 
-	void Start () {
-		
-	}
-
 	void LateUpdate(){
 
-		if (playerObject.GetComponent<IPlayer> ().getState () == State.Trigger) {
+		if (playerObject != null && playerObject.GetComponent<IPlayer> ().getState () == State.Trigger) {
 			playerObject.GetComponent<IPlayer> ().setState (State.Dead);
 			Instantiate (Past , playerObject.transform.position , playerObject.transform.rotation);
 		}
 		
-		if (playerObject2.GetComponent<IPlayer> ().getState () == State.Trigger) {
+		if (playerObject2 != null && playerObject2.GetComponent<IPlayer> ().getState () == State.Trigger) {
 			playerObject2.GetComponent<IPlayer> ().setState (State.Dead);
 			Instantiate (Future, playerObject2.transform.position , playerObject2.transform.rotation);
 

@@ -3,7 +3,7 @@ using UnityEngine;
 
 
 using UnityEngine.UI;
-public class GameManager : MonoBehaviour
+public partial class GameManager : MonoBehaviour
 {
     public enum State
     {
@@ -11,7 +11,8 @@ public class GameManager : MonoBehaviour
         Follow,
         Standalone,
         WaitForInput,
-        Dead
+        Dead,
+        Trigger,
     }
     public int _RescuedSheep;
     public List<GameObject> _sheeplist = new List<GameObject>();
@@ -23,6 +24,8 @@ public class GameManager : MonoBehaviour
         Jew,
         Indian,
         Russian,
+        SheepAndWolf,
+        SheepAndAxe
     }
 
     int _RescueSheep;
@@ -66,6 +69,8 @@ public class GameManager : MonoBehaviour
     }
     void FixedUpdate()
     {
+        if (Input.GetButtonDown("Point"))
+            MovementSheep();
         for (int i = 0; i < _sheeplist.Count;++i )
         {
             if (Input.GetKeyDown(_keylist[i]))

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class IndianPlayer : MonoBehaviour {
+public class IndianPlayer : MonoBehaviour, IPlayer {
     [SerializeField]
     public float _speed = 1.0f;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class JewPlayer : MonoBehaviour {
+public class JewPlayer : MonoBehaviour, IPlayer {
     [SerializeField]
     public float _speed = 1.0f;
 

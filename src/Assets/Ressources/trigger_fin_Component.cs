@@ -1,0 +1,46 @@
+[UnityEngine.AddComponentMenu("uScript/Graphs/trigger_fin")]
+public class trigger_fin_Component : uScriptCode
+{
+    public trigger_fin ExposedVariables = new trigger_fin();
+
+    void Awake()
+    {
+        useGUILayout = false;
+
+        ExposedVariables.Awake();
+
+        ExposedVariables.SetParent(gameObject);
+
+        if ("1.CMR" != uScript_MasterComponent.Version)
+        {
+            uScriptDebug.Log("The generated code is not compatible with your current uScript Runtime " + uScript_MasterComponent.Version, uScriptDebug.Type.Error);
+            ExposedVariables = null;
+            UnityEngine.Debug.Break();
+        }
+    }
+
+    void Start()
+    {
+        ExposedVariables.Start();
+    }
+
+    void OnEnable()
+    {
+        ExposedVariables.OnEnable();
+    }
+
+    void OnDisable()
+    {
+        ExposedVariables.OnDisable();
+    }
+
+    void Update()
+    {
+        ExposedVariables.Update();
+    }
+
+    void OnDestroy()
+    {
+        ExposedVariables.OnDestroy();
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class spawnParticule : MonoBehaviour {
+
+    public GameObject[] _part;
+}

@@ -1,0 +1,46 @@
+[UnityEngine.AddComponentMenu("uScript/Graphs/boulet_script")]
+public class boulet_script_Component : uScriptCode
+{
+    public boulet_script ExposedVariables = new boulet_script();
+
+    void Awake()
+    {
+        useGUILayout = false;
+
+        ExposedVariables.Awake();
+
+        ExposedVariables.SetParent(gameObject);
+
+        if ("1.CMR" != uScript_MasterComponent.Version)
+        {
+            uScriptDebug.Log("The generated code is not compatible with your current uScript Runtime " + uScript_MasterComponent.Version, uScriptDebug.Type.Error);
+            ExposedVariables = null;
+            UnityEngine.Debug.Break();
+        }
+    }
+
+    void Start()
+    {
+        ExposedVariables.Start();
+    }
+
+    void OnEnable()
+    {
+        ExposedVariables.OnEnable();
+    }
+
+    void OnDisable()
+    {
+        ExposedVariables.OnDisable();
+    }
+
+    void Update()
+    {
+        ExposedVariables.Update();
+    }
+
+    void OnDestroy()
+    {
+        ExposedVariables.OnDestroy();
+    }
+}
