@@ -100,7 +100,7 @@ public static partial class Host
         follow.player2 = sheep[0];
         var canvas = Make("Canvas", 0, 0, 0);
         foreach (var n in new[] { "ActivatedSheepTwo", "ActivatedSheepThree", "ActivatedSheepFour" })
-            Make(n, 0, 0, 0, canvas).AddComponent<Image>();
+            Make(n, 0, 0, 0, canvas).AddComponent<Image>().enabled = false;
         Make("Text", 0, 0, 0, Make("Timer", 0, 0, 0, canvas)).AddComponent<Text>();
         var gm = Make("GameManager", 0, 0, 0).AddComponent<GameManager>();
         gm._sheeplist.Add(leader);
