@@ -100,6 +100,8 @@ public class GameTests
         Run(rescue, "wait 4", "key " + key);
         Assert.Equal(State.WaitForInput, Sheep(sheep).getState());
         Assert.Equal(State.Idle, Sheep("SheepLeader").getState());
+        Run("click 6 -10", "wait 0.1"); // on the south wall: no target, the click is ignored
+        Assert.Equal(State.WaitForInput, Sheep(sheep).getState());
         Run(target, "wait 3.5");
         Near(new Vector3(x, 0.5f, z), Pos(sheep));
         Assert.Equal(State.Idle, Sheep(sheep).getState());
@@ -145,7 +147,7 @@ public class GameTests
     }
 
     // Job 8: the camera orbits the leader, mouse buttons turn it, the wheel zooms within -10..70, W and I go to player/player2;
-    // Instance is the level's camera, and toggleInstance gives a kept camera the players of the latest one.
+    // Instance is the level's camera, kept through a level change with the new level's players.
     [Fact]
     public void CameraTurnsZoomsAndForwardsKeys()
     {
@@ -167,8 +169,7 @@ public class GameTests
         Assert.Contains("Error: SendMessage OnKeyIDown has no receiver!", Log);
         Application.LoadLevel(1);
         Run("wait 0.04");
-        Assert.True(cam != null); // kept by DontDestroyOnLoad, its player gone; the new level's camera removed itself
-        cam.toggleInstance();
+        Assert.Same(cam, CameraScript.Instance); // kept by DontDestroyOnLoad; the new level's camera removed itself
         Assert.Same(Go("SheepLeader"), cam.player);
         Assert.Same(Go("BlackSheep"), cam.player2);
         Log.Clear();
@@ -204,7 +205,7 @@ public class GameTests
         Assert.Null(leader.Find("Body"));
         var burst = Go("BrutalDeath(Clone)").transform;
         Near(leader.position, burst.position);
-        Assert.Equal(49, burst.childCount);
+        Assert.Equal(50, burst.childCount);
         Run("wait 0.5");
         bool flew = false;
         for (int i = 0; i < burst.childCount; i++)
@@ -258,7 +259,7 @@ public class GameTests
         Assert.Equal(0, Application.loadedLevel);
     }
 
-    // Job 15: the leader's body on "Bouton" opens "Porte" and removes it after 0.5 s.
+    // Job 15: the leader's body on "Bouton" opens "Porte" and removes it after 0.5 s; stepping on it again then is harmless.
     [Fact]
     public void ButtonOpensAndRemovesTheDoor()
     {
@@ -270,6 +271,8 @@ public class GameTests
         Assert.NotNull(Go("Porte"));
         Run("wait 0.2");
         Assert.Null(Go("Porte"));
+        Run("click -4 -5", "wait 2", "click -10 -5", "wait 2");
+        Assert.DoesNotContain(Log, line => line.StartsWith("Exception:"));
     }
 
     // Job 16: the saw goes back and forth between Point_A and Point_B, vitesse_scie (2) seconds a leg.

@@ -14,6 +14,7 @@ using UnityEngine.UI;
      public float _delay = 3.0f;
  
      private GameManager.State _state;
+     private bool _point;
      private float _nextfire;
      private NavMeshAgent _agent;
      private GameObject _mainSheep;
@@ -31,6 +32,8 @@ using UnityEngine.UI;
      }
      // Update is called once per frame
      void Update() {
+         if (Input.GetButtonDown("Point"))
+             _point = true;
          switch (_state) {
              case GameManager.State.Follow:
                  _agent.speed = _speed;
@@ -57,8 +60,9 @@ using UnityEngine.UI;
      }
      void FixedUpdate()
      {
-         if (Input.GetButtonDown("Point"))
+         if (_point)
          {
+             _point = false;
              if (_state == GameManager.State.WaitForInput)
              {
                  RaycastHit hit;
@@ -67,7 +71,7 @@ using UnityEngine.UI;
                  {
                      if (hit.collider.tag != "Wall" && hit.collider.tag != "Player")
                          targetPos = hit.point + new Vector3(0, -hit.point.y + 0.5f, 0);
-                     else if (hit.collider.tag == "Player")
+                     else
                          return;
                      _nextfire = Time.time + _delay;
                      _state = GameManager.State.Standalone;

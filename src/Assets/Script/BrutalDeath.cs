@@ -7,7 +7,7 @@ public class BrutalDeath : MonoBehaviour {
     public List<GameObject> _props = new List<GameObject> ();
     private List<GameObject> _obj = new List<GameObject>();
     public float _delay = 0.1f;
-    private int i;
+    private int i = -1;
 	// Use this for initialization
 	void Start () {
         while (_obj.Count < 50)

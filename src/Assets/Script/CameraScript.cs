@@ -41,7 +41,10 @@ public class CameraScript : MonoBehaviour
 	void Awake()
 	{
 		if (instance != null && instance != this)	{
+			instance.player = player;
+			instance.player2 = player2;
 			Destroy(gameObject);
+			return;
 		}
 		
 		DontDestroyOnLoad (gameObject);

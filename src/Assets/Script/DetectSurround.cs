@@ -16,7 +16,7 @@ public class DetectSurround : MonoBehaviour {
 
     void OnTriggerEnter(Collider col)
     {
-        if (col.tag == "Player" && col.gameObject != transform.parent && transform.parent.gameObject.GetComponent<PlayerController>().getState() == GameManager.State.Standalone)
+        if (col.tag == "Player" && col.transform.parent != transform.parent && transform.parent.gameObject.GetComponent<PlayerController>().getState() == GameManager.State.Standalone)
         {
             Debug.Log("Detect Trigger of the mouton " + col.name);
             if (col.transform.parent.gameObject.GetComponent<IPlayer>().getState() == GameManager.State.Idle)

@@ -35,6 +35,8 @@ public partial class GameManager : MonoBehaviour
     private IPlayer _activeScript;
 
     bool _gameover;
+    bool _point;
+    HashSet<KeyCode> _keysDown = new HashSet<KeyCode>();
 
     private GameObject[] _playerGUI = new GameObject[3];
     // Use this for initialization
@@ -57,6 +59,11 @@ public partial class GameManager : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        if (Input.GetButtonDown("Point"))
+            _point = true;
+        foreach (KeyCode key in _keylist)
+            if (Input.GetKeyDown(key))
+                _keysDown.Add(key);
         if (_hitposition != Vector3.zero && _hitposition == _activeSheep.transform.position)
         {
             _hitposition = Vector3.zero;
@@ -69,11 +76,11 @@ public partial class GameManager : MonoBehaviour
     }
     void FixedUpdate()
     {
-        if (Input.GetButtonDown("Point"))
+        if (_point)
             MovementSheep();
         for (int i = 0; i < _sheeplist.Count;++i )
         {
-            if (Input.GetKeyDown(_keylist[i]))
+            if (_keysDown.Contains(_keylist[i]))
             {
                 if (_sheeplist[i].GetComponent<IPlayer>().getState() == GameManager.State.Follow)
                 {
@@ -82,6 +89,8 @@ public partial class GameManager : MonoBehaviour
                 }
             }
         }
+        _point = false;
+        _keysDown.Clear();
     }
     void MovementSheep()
     {

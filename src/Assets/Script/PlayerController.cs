@@ -9,6 +9,7 @@ public class PlayerController : MonoBehaviour, IPlayer
     private Vector3 targetPos = Vector3.zero;
     private GameManager.SheepType _type;
     private GameManager.State _state;
+    private bool _point;
     
     private bool _following;
     private RaycastHit hit;
@@ -25,6 +26,8 @@ public class PlayerController : MonoBehaviour, IPlayer
     // Update is called once per frame
     void Update()
     {
+        if (Input.GetButtonDown("Point"))
+            _point = true;
         Debug.Log("State = " + _state);
         if (GameObject.Find("GameManager").GetComponent<GameManager>()._RescuedSheep > 0)
             _speed = _decreaseSpeed;
@@ -54,8 +57,9 @@ public class PlayerController : MonoBehaviour, IPlayer
     }
     void FixedUpdate()
     {
-        if (Input.GetButtonDown("Point"))
+        if (_point)
         {
+            _point = false;
             if (_state == GameManager.State.WaitForInput || _state == GameManager.State.Standalone)
             {
                 RaycastHit hit;
@@ -64,7 +68,7 @@ public class PlayerController : MonoBehaviour, IPlayer
                 {
                     if (hit.collider.tag != "Wall" && hit.collider.tag != "Player")
                         targetPos = hit.point + new Vector3(0, -hit.point.y + 0.5f, 0);
-                    else if (hit.collider.tag == "Player")
+                    else
                         return;
                     _state = GameManager.State.Standalone;
                 }

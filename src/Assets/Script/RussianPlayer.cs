@@ -8,6 +8,7 @@ public class RussianPlayer : MonoBehaviour, IPlayer {
     public float _turnSmooth = 0.2f;
     
     private GameManager.State _state;
+    private bool _point;
     private float _nextfire;
     public float _delay = 3.0f;
     private NavMeshAgent _agent;
@@ -25,6 +26,8 @@ public class RussianPlayer : MonoBehaviour, IPlayer {
 	
 	// Update is called once per frame
 	void Update () {
+        if (Input.GetButtonDown("Point"))
+            _point = true;
         switch (_state)
         {
             case GameManager.State.Follow:
@@ -47,8 +50,9 @@ public class RussianPlayer : MonoBehaviour, IPlayer {
     }
     void FixedUpdate()
     {
-        if (Input.GetButtonDown("Point"))
+        if (_point)
         {
+            _point = false;
             if (_state == GameManager.State.WaitForInput)
             {
                 RaycastHit hit;
@@ -57,7 +61,7 @@ public class RussianPlayer : MonoBehaviour, IPlayer {
                 {
                     if (hit.collider.tag != "Wall" && hit.collider.tag != "Player")
                         targetPos = hit.point + new Vector3(0, -hit.point.y + 0.5f, 0);
-                    else if (hit.collider.tag == "Player")
+                    else
                         return;
                     _nextfire = Time.time + _delay;
                     _state = GameManager.State.Standalone;

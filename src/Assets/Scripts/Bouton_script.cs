@@ -660,7 +660,7 @@ public class Bouton_script : uScriptLogic
       if (relayCallCount++ < MaxRelayCallCount)
       {
          if ( CheckDebugBreak("0a83faf4-11f8-40b9-8f9e-924e603cf8d3", "UnityEngine_Animator", new ContinueExecution( this.Relay_SetTrigger_13)) ) return;
-         UnityEngine.Animator component = local_Purte_UnityEngine_GameObject.GetComponent<UnityEngine.Animator>();
+         UnityEngine.Animator component = null != local_Purte_UnityEngine_GameObject ? local_Purte_UnityEngine_GameObject.GetComponent<UnityEngine.Animator>() : null;
          if (null != component)
          {
             component.SetTrigger(method_Detox_ScriptEditor_Plug_UnityEngine_GameObject_name_13);
