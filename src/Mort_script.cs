@@ -214,15 +214,15 @@ component.OnFixedUpdate += new uScript_Update.uScriptEventHandler (Instance_OnFi
       event_UnityEngine_GameObject_Instance_11 = (uScript_MasterComponent.LatestMaster as UnityEngine.GameObject);
       if ((null != event_UnityEngine_GameObject_Instance_11))
       {
-         uScript_Global component2 = (event_UnityEngine_GameObject_Instance_11 as GameObject).GetComponent<uScript_Global>();
-         if ((null == component2))
+         uScript_Global component = (event_UnityEngine_GameObject_Instance_11 as GameObject).GetComponent<uScript_Global>();
+         if ((null == component))
          {
-component2 = (event_UnityEngine_GameObject_Instance_11 as GameObject).AddComponent<uScript_Global>();
+component = (event_UnityEngine_GameObject_Instance_11 as GameObject).AddComponent<uScript_Global>();
 }
-         if ((null != component2))
+         if ((null != component))
          {
-component2.uScriptStart += new uScript_Global.uScriptEventHandler (Instance_uScriptStart_11);
-component2.uScriptLateStart += new uScript_Global.uScriptEventHandler (Instance_uScriptLateStart_11);
+component.uScriptStart += new uScript_Global.uScriptEventHandler (Instance_uScriptStart_11);
+component.uScriptLateStart += new uScript_Global.uScriptEventHandler (Instance_uScriptLateStart_11);
 }
 }
 }
@@ -231,16 +231,16 @@ component2.uScriptLateStart += new uScript_Global.uScriptEventHandler (Instance_
       event_UnityEngine_GameObject_Instance_13 = (uScript_MasterComponent.LatestMaster as UnityEngine.GameObject);
       if ((null != event_UnityEngine_GameObject_Instance_13))
       {
-         uScript_Update component3 = (event_UnityEngine_GameObject_Instance_13 as GameObject).GetComponent<uScript_Update>();
-         if ((null == component3))
+         uScript_Update component = (event_UnityEngine_GameObject_Instance_13 as GameObject).GetComponent<uScript_Update>();
+         if ((null == component))
          {
-component3 = (event_UnityEngine_GameObject_Instance_13 as GameObject).AddComponent<uScript_Update>();
+component = (event_UnityEngine_GameObject_Instance_13 as GameObject).AddComponent<uScript_Update>();
 }
-         if ((null != component3))
+         if ((null != component))
          {
-component3.OnUpdate += new uScript_Update.uScriptEventHandler (Instance_OnUpdate_13);
-component3.OnLateUpdate += new uScript_Update.uScriptEventHandler (Instance_OnLateUpdate_13);
-component3.OnFixedUpdate += new uScript_Update.uScriptEventHandler (Instance_OnFixedUpdate_13);
+component.OnUpdate += new uScript_Update.uScriptEventHandler (Instance_OnUpdate_13);
+component.OnLateUpdate += new uScript_Update.uScriptEventHandler (Instance_OnLateUpdate_13);
+component.OnFixedUpdate += new uScript_Update.uScriptEventHandler (Instance_OnFixedUpdate_13);
 }
 }
 }
@@ -269,21 +269,21 @@ if ((null != event_UnityEngine_GameObject_Instance_6))
 }
 if ((null != event_UnityEngine_GameObject_Instance_11))
    {
-   uScript_Global component2 = (event_UnityEngine_GameObject_Instance_11 as GameObject).GetComponent<uScript_Global>();
-   if ((null != component2))
+   uScript_Global component = (event_UnityEngine_GameObject_Instance_11 as GameObject).GetComponent<uScript_Global>();
+   if ((null != component))
    {
-      component2.uScriptStart -= new uScript_Global.uScriptEventHandler (Instance_uScriptStart_11);
-      component2.uScriptLateStart -= new uScript_Global.uScriptEventHandler (Instance_uScriptLateStart_11);
+      component.uScriptStart -= new uScript_Global.uScriptEventHandler (Instance_uScriptStart_11);
+      component.uScriptLateStart -= new uScript_Global.uScriptEventHandler (Instance_uScriptLateStart_11);
    }
 }
 if ((null != event_UnityEngine_GameObject_Instance_13))
    {
-   uScript_Update component3 = (event_UnityEngine_GameObject_Instance_13 as GameObject).GetComponent<uScript_Update>();
-   if ((null != component3))
+   uScript_Update component = (event_UnityEngine_GameObject_Instance_13 as GameObject).GetComponent<uScript_Update>();
+   if ((null != component))
    {
-      component3.OnUpdate -= new uScript_Update.uScriptEventHandler (Instance_OnUpdate_13);
-      component3.OnLateUpdate -= new uScript_Update.uScriptEventHandler (Instance_OnLateUpdate_13);
-      component3.OnFixedUpdate -= new uScript_Update.uScriptEventHandler (Instance_OnFixedUpdate_13);
+      component.OnUpdate -= new uScript_Update.uScriptEventHandler (Instance_OnUpdate_13);
+      component.OnLateUpdate -= new uScript_Update.uScriptEventHandler (Instance_OnLateUpdate_13);
+      component.OnFixedUpdate -= new uScript_Update.uScriptEventHandler (Instance_OnFixedUpdate_13);
    }
 }
 }

@@ -452,9 +452,7 @@ void SyncEventListeners()
     
     void Relay_In_1()
     {
-        int tempInt;
-        relayCallCount = (tempInt = relayCallCount) + 1;
-        if ( tempInt < MaxRelayCallCount )
+        if ( relayCallCount++ < MaxRelayCallCount )
         {
             
             if ( CheckDebugBreak("f6bfb5b4-01cf-4972-984b-56685dd0a7a5", "Set_Rigidbody_Velocity",  new ContinueExecution( Relay_In_1 ) ) == true )
@@ -462,7 +460,7 @@ void SyncEventListeners()
                 return;
             }
             
-            System.Collections.Generic.List<UnityEngine.GameObject> tempList1 = new System.Collections.Generic.List<UnityEngine.GameObject>();
+            System.Collections.Generic.List<UnityEngine.GameObject> tempList = new System.Collections.Generic.List<UnityEngine.GameObject>();
             
             
             if ( local_boulet_UnityEngine_GameObject_previous != local_boulet_UnityEngine_GameObject ||
@@ -470,8 +468,8 @@ void SyncEventListeners()
             {
                 local_boulet_UnityEngine_GameObject_previous = local_boulet_UnityEngine_GameObject;
             }
-            tempList1.Add(local_boulet_UnityEngine_GameObject);
-            logic_uScriptAct_SetRigidbodyVelocity_Target_1 = tempList1.ToArray();
+            tempList.Add(local_boulet_UnityEngine_GameObject);
+            logic_uScriptAct_SetRigidbodyVelocity_Target_1 = tempList.ToArray();
             logic_uScriptAct_SetRigidbodyVelocity_Velocity_1 = ou_tu_va;
             logic_uScriptAct_SetRigidbodyVelocity_uScriptAct_SetRigidbodyVelocity_1.In( logic_uScriptAct_SetRigidbodyVelocity_Target_1, logic_uScriptAct_SetRigidbodyVelocity_Velocity_1 );
         }
@@ -509,9 +507,7 @@ void SyncEventListeners()
     
     void Relay_In_3()
     {
-        int tempInt;
-        relayCallCount = (tempInt = relayCallCount) + 1;
-        if ( tempInt < MaxRelayCallCount )
+        if ( relayCallCount++ < MaxRelayCallCount )
         {
             
             if ( CheckDebugBreak("acaa50c3-b116-4e4b-85cb-c34583331277", "Get_Children_By_Name",  new ContinueExecution( Relay_In_3 ) ) == true )
@@ -542,9 +538,7 @@ void SyncEventListeners()
 
     void Relay_FinishedSpawning_8()
     {
-        int tempInt;
-        relayCallCount = (tempInt = relayCallCount) + 1;
-        if ( tempInt < MaxRelayCallCount )
+        if ( relayCallCount++ < MaxRelayCallCount )
         {
             
             if ( CheckDebugBreak("2c2c403b-08a7-49d3-9efb-16be3a8a6566", "Spawn_Prefab_At_Location",  new ContinueExecution( Relay_FinishedSpawning_8 ) ) == true )
@@ -561,9 +555,7 @@ void SyncEventListeners()
     
     void Relay_In_8()
     {
-        int tempInt;
-        relayCallCount = (tempInt = relayCallCount) + 1;
-        if ( tempInt < MaxRelayCallCount )
+        if ( relayCallCount++ < MaxRelayCallCount )
         {
             
             if ( CheckDebugBreak("2c2c403b-08a7-49d3-9efb-16be3a8a6566", "Spawn_Prefab_At_Location",  new ContinueExecution( Relay_In_8 ) ) == true )
@@ -594,9 +586,7 @@ void SyncEventListeners()
     
     void Relay_In_9()
     {
-        int tempInt;
-        relayCallCount = (tempInt = relayCallCount) + 1;
-        if ( tempInt < MaxRelayCallCount )
+        if ( relayCallCount++ < MaxRelayCallCount )
         {
             
             if ( CheckDebugBreak("eb3b4436-2e57-41ae-b983-9538171cd13a", "Get_Position_and_Rotation",  new ContinueExecution( Relay_In_9 ) ) == true )
@@ -641,9 +631,7 @@ void SyncEventListeners()
     
     void Relay_In_23()
     {
-        int tempInt;
-        relayCallCount = (tempInt = relayCallCount) + 1;
-        if ( tempInt < MaxRelayCallCount )
+        if ( relayCallCount++ < MaxRelayCallCount )
         {
             
             if ( CheckDebugBreak("7e6298b2-af05-4b8c-b57d-9ef3e7eeaa94", "Delay",  new ContinueExecution( Relay_In_23 ) ) == true )
@@ -668,9 +656,7 @@ void SyncEventListeners()
     
     void Relay_Stop_23()
     {
-        int tempInt;
-        relayCallCount = (tempInt = relayCallCount) + 1;
-        if ( tempInt < MaxRelayCallCount )
+        if ( relayCallCount++ < MaxRelayCallCount )
         {
             
             if ( CheckDebugBreak("7e6298b2-af05-4b8c-b57d-9ef3e7eeaa94", "Delay",  new ContinueExecution( Relay_Stop_23 ) ) == true )
@@ -695,9 +681,7 @@ void SyncEventListeners()
     
     void Relay_DrivenDelay_23()
     {
-        int tempInt;
-        relayCallCount = (tempInt = relayCallCount) + 1;
-        if ( tempInt < MaxRelayCallCount )
+        if ( relayCallCount++ < MaxRelayCallCount )
         {
             logic_uScriptAct_Delay_DrivenDelay_23 = logic_uScriptAct_Delay_uScriptAct_Delay_23.DrivenDelay();
             if ( logic_uScriptAct_Delay_DrivenDelay_23 && logic_uScriptAct_Delay_uScriptAct_Delay_23.AfterDelay )
