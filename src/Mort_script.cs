@@ -15,22 +15,22 @@ public class Mort_script : uScriptLogic {
    bool logic_uScriptCon_GameObjectHasTag_MissingTags_1 = true;
    uScriptAct_LoadLevelByIndex logic_uScriptAct_LoadLevelByIndex_uScriptAct_LoadLevelByIndex_3 = new uScriptAct_LoadLevelByIndex( );
 
-   int logic_uScriptAct_LoadLevelByIndex_index_3 = (int)0;
-   bool logic_uScriptAct_LoadLevelByIndex_destroyOtherObjects_3 = (bool)true;
+   int logic_uScriptAct_LoadLevelByIndex_index_3 = 0;
+   bool logic_uScriptAct_LoadLevelByIndex_destroyOtherObjects_3 = true;
    bool logic_uScriptAct_LoadLevelByIndex_blockUntilLoaded_3 = true;
    bool logic_uScriptAct_LoadLevelByIndex_Out_3 = true;
    uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_5 = new uScriptAct_Delay( );
 
-   float logic_uScriptAct_Delay_Duration_5 = (float)2;
-   bool logic_uScriptAct_Delay_Immediate_5 = (bool)true;
-   bool logic_uScriptAct_Delay_SingleFrame_5 = (bool)false;
+   float logic_uScriptAct_Delay_Duration_5 = 2;
+   bool logic_uScriptAct_Delay_Immediate_5 = true;
+   bool logic_uScriptAct_Delay_SingleFrame_5 = false;
    bool logic_uScriptAct_Delay_AfterDelay_5 = true;
    bool logic_uScriptAct_Delay_Stopped_5 = true;
    bool logic_uScriptAct_Delay_DrivenDelay_5 = false;
    uScriptAct_GetPositionAndRotation logic_uScriptAct_GetPositionAndRotation_uScriptAct_GetPositionAndRotation_7 = new uScriptAct_GetPositionAndRotation( );
 
    GameObject logic_uScriptAct_GetPositionAndRotation_Target_7 = default(GameObject);
-   bool logic_uScriptAct_GetPositionAndRotation_GetLocal_7 = (bool)false;
+   bool logic_uScriptAct_GetPositionAndRotation_GetLocal_7 = false;
    Vector3 logic_uScriptAct_GetPositionAndRotation_Position_7;
    Quaternion logic_uScriptAct_GetPositionAndRotation_Rotation_7;
    Vector3 logic_uScriptAct_GetPositionAndRotation_EulerAngles_7;
@@ -40,45 +40,45 @@ public class Mort_script : uScriptLogic {
    bool logic_uScriptAct_GetPositionAndRotation_Out_7 = true;
    uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_10 = new uScriptAct_SetBool( );
 
-   bool logic_uScriptAct_SetBool_Target_10 = (bool)false;
+   bool logic_uScriptAct_SetBool_Target_10 = false;
    bool logic_uScriptAct_SetBool_Out_10 = true;
    bool logic_uScriptAct_SetBool_SetTrue_10 = true;
    bool logic_uScriptAct_SetBool_SetFalse_10 = true;
    uScriptAct_SpawnPrefabAtLocation logic_uScriptAct_SpawnPrefabAtLocation_uScriptAct_SpawnPrefabAtLocation_15 = new uScriptAct_SpawnPrefabAtLocation( );
 
-   string logic_uScriptAct_SpawnPrefabAtLocation_PrefabName_15 = (string)"BrutalDeath";
-   System.String logic_uScriptAct_SpawnPrefabAtLocation_ResourcePath_15 = (string)"";
+   string logic_uScriptAct_SpawnPrefabAtLocation_PrefabName_15 = "BrutalDeath";
+   System.String logic_uScriptAct_SpawnPrefabAtLocation_ResourcePath_15 = "";
    UnityEngine.GameObject logic_uScriptAct_SpawnPrefabAtLocation_SpawnedGameObject_15;
    Vector3 logic_uScriptAct_SpawnPrefabAtLocation_SpawnPosition_15 = new Vector3( );
 
    Quaternion logic_uScriptAct_SpawnPrefabAtLocation_SpawnRotation_15 = new Quaternion( );
-   System.String logic_uScriptAct_SpawnPrefabAtLocation_SpawnedName_15 = (string)"";
-   System.Int32 logic_uScriptAct_SpawnPrefabAtLocation_SpawnedInstancedID_15 = (int)0;
-   bool logic_uScriptAct_SpawnPrefabAtLocation_Immediate_15 = (bool)true;
+   System.String logic_uScriptAct_SpawnPrefabAtLocation_SpawnedName_15 = "";
+   System.Int32 logic_uScriptAct_SpawnPrefabAtLocation_SpawnedInstancedID_15 = 0;
+   bool logic_uScriptAct_SpawnPrefabAtLocation_Immediate_15 = true;
    uScriptAct_GetAllChildren logic_uScriptAct_GetAllChildren_uScriptAct_GetAllChildren_16 = new uScriptAct_GetAllChildren( );
 
    GameObject logic_uScriptAct_GetAllChildren_Target_16 = default(GameObject);
-   bool logic_uScriptAct_GetAllChildren_recursive_16 = (bool)false;
+   bool logic_uScriptAct_GetAllChildren_recursive_16 = false;
    GameObject logic_uScriptAct_GetAllChildren_FirstChild_16 = default(GameObject);
    GameObject[] logic_uScriptAct_GetAllChildren_Children_16 = default(GameObject[]);
 
-   int logic_uScriptAct_GetAllChildren_ChildrenCount_16 = (int)0;
+   int logic_uScriptAct_GetAllChildren_ChildrenCount_16 = 0;
    bool logic_uScriptAct_GetAllChildren_Out_16 = true;
    bool logic_uScriptAct_GetAllChildren_ChildrenFound_16 = true;
    bool logic_uScriptAct_GetAllChildren_ChildrenNotFound_16 = true;
    uScriptAct_Destroy logic_uScriptAct_Destroy_uScriptAct_Destroy_20 = new uScriptAct_Destroy( );
 
    GameObject[] logic_uScriptAct_Destroy_Target_20 = new GameObject[]{};
-   float logic_uScriptAct_Destroy_DelayTime_20 = (float)0;
-   bool logic_uScriptAct_Destroy_WaitOneTick_20 = (bool)false;
+   float logic_uScriptAct_Destroy_DelayTime_20 = 0;
+   bool logic_uScriptAct_Destroy_WaitOneTick_20 = false;
    bool logic_uScriptAct_Destroy_Out_20 = true;
    bool logic_uScriptAct_Destroy_ObjectsDestroyed_20 = true;
    uScriptAct_PlaySound logic_uScriptAct_PlaySound_uScriptAct_PlaySound_21 = new uScriptAct_PlaySound( );
 
    AudioClip logic_uScriptAct_PlaySound_audioClip_21 = default(AudioClip);
    GameObject[] logic_uScriptAct_PlaySound_target_21 = new GameObject[]{};
-   float logic_uScriptAct_PlaySound_volume_21 = (float)1;
-   bool logic_uScriptAct_PlaySound_loop_21 = (bool)false;
+   float logic_uScriptAct_PlaySound_volume_21 = 1;
+   bool logic_uScriptAct_PlaySound_loop_21 = false;
    bool logic_uScriptAct_PlaySound_Out_21 = true;
    GameObject event_UnityEngine_GameObject_GameObject_0 = default(GameObject);
    GameObject event_UnityEngine_GameObject_Instance_6 = default(GameObject);
@@ -90,10 +90,10 @@ public class Mort_script : uScriptLogic {
    GameObject logic_uScriptCon_GameObjectHasTag_GameObject_1 = default(GameObject);
    GameObject local_2_UnityEngine_GameObject = default(GameObject);
    GameObject local_2_UnityEngine_GameObject_previous = default(GameObject);
-   System.Boolean local_mort_System_Boolean = (bool)false;
+   System.Boolean local_mort_System_Boolean = false;
    GameObject local_the_child_UnityEngine_GameObject = default(GameObject);
    GameObject local_the_child_UnityEngine_GameObject_previous = default(GameObject);
-   public int quel_niveau = (int)0;
+   public int quel_niveau = 0;
    public UnityEngine.Vector3 position_mouton = new Vector3( );
 
    public AudioClip sounddd = default(AudioClip);
@@ -101,8 +101,8 @@ public class Mort_script : uScriptLogic {
    uScript_GUI thisScriptsOnGuiListener;
    bool m_RegisteredForEvents = false;
    ContinueExecution m_ContinueExecution;
-   int relayCallCount = (int)0;
-   const int MaxRelayCallCount = (int)1000;
+   int relayCallCount = 0;
+   const int MaxRelayCallCount = 1000;
 
    void SyncUnityHooks()
 {
@@ -193,13 +193,13 @@ void SyncEventListeners()
 {
    if ((null == event_UnityEngine_GameObject_Instance_6 || m_RegisteredForEvents == false))
    {
-      event_UnityEngine_GameObject_Instance_6 = (uScript_MasterComponent.LatestMaster as UnityEngine.GameObject);
+      event_UnityEngine_GameObject_Instance_6 = uScript_MasterComponent.LatestMaster;
       if ((null != event_UnityEngine_GameObject_Instance_6))
       {
-         uScript_Update component = (event_UnityEngine_GameObject_Instance_6 as GameObject).GetComponent<uScript_Update>();
+         uScript_Update component = event_UnityEngine_GameObject_Instance_6.GetComponent<uScript_Update>();
          if ((null == component))
          {
-component = (event_UnityEngine_GameObject_Instance_6 as GameObject).AddComponent<uScript_Update>();
+component = event_UnityEngine_GameObject_Instance_6.AddComponent<uScript_Update>();
 }
          if ((null != component))
          {
@@ -211,13 +211,13 @@ component.OnFixedUpdate += new uScript_Update.uScriptEventHandler (Instance_OnFi
 }
    if ((null == event_UnityEngine_GameObject_Instance_11 || m_RegisteredForEvents == false))
    {
-      event_UnityEngine_GameObject_Instance_11 = (uScript_MasterComponent.LatestMaster as UnityEngine.GameObject);
+      event_UnityEngine_GameObject_Instance_11 = uScript_MasterComponent.LatestMaster;
       if ((null != event_UnityEngine_GameObject_Instance_11))
       {
-         uScript_Global component = (event_UnityEngine_GameObject_Instance_11 as GameObject).GetComponent<uScript_Global>();
+         uScript_Global component = event_UnityEngine_GameObject_Instance_11.GetComponent<uScript_Global>();
          if ((null == component))
          {
-component = (event_UnityEngine_GameObject_Instance_11 as GameObject).AddComponent<uScript_Global>();
+component = event_UnityEngine_GameObject_Instance_11.AddComponent<uScript_Global>();
 }
          if ((null != component))
          {
@@ -228,13 +228,13 @@ component.uScriptLateStart += new uScript_Global.uScriptEventHandler (Instance_u
 }
    if ((null == event_UnityEngine_GameObject_Instance_13 || m_RegisteredForEvents == false))
    {
-      event_UnityEngine_GameObject_Instance_13 = (uScript_MasterComponent.LatestMaster as UnityEngine.GameObject);
+      event_UnityEngine_GameObject_Instance_13 = uScript_MasterComponent.LatestMaster;
       if ((null != event_UnityEngine_GameObject_Instance_13))
       {
-         uScript_Update component = (event_UnityEngine_GameObject_Instance_13 as GameObject).GetComponent<uScript_Update>();
+         uScript_Update component = event_UnityEngine_GameObject_Instance_13.GetComponent<uScript_Update>();
          if ((null == component))
          {
-component = (event_UnityEngine_GameObject_Instance_13 as GameObject).AddComponent<uScript_Update>();
+component = event_UnityEngine_GameObject_Instance_13.AddComponent<uScript_Update>();
 }
          if ((null != component))
          {
@@ -259,7 +259,7 @@ if ((null != local_the_child_UnityEngine_GameObject))
 }
 if ((null != event_UnityEngine_GameObject_Instance_6))
    {
-   uScript_Update component = (event_UnityEngine_GameObject_Instance_6 as GameObject).GetComponent<uScript_Update>();
+   uScript_Update component = event_UnityEngine_GameObject_Instance_6.GetComponent<uScript_Update>();
    if ((null != component))
    {
       component.OnUpdate -= new uScript_Update.uScriptEventHandler (Instance_OnUpdate_6);
@@ -269,7 +269,7 @@ if ((null != event_UnityEngine_GameObject_Instance_6))
 }
 if ((null != event_UnityEngine_GameObject_Instance_11))
    {
-   uScript_Global component = (event_UnityEngine_GameObject_Instance_11 as GameObject).GetComponent<uScript_Global>();
+   uScript_Global component = event_UnityEngine_GameObject_Instance_11.GetComponent<uScript_Global>();
    if ((null != component))
    {
       component.uScriptStart -= new uScript_Global.uScriptEventHandler (Instance_uScriptStart_11);
@@ -278,7 +278,7 @@ if ((null != event_UnityEngine_GameObject_Instance_11))
 }
 if ((null != event_UnityEngine_GameObject_Instance_13))
    {
-   uScript_Update component = (event_UnityEngine_GameObject_Instance_13 as GameObject).GetComponent<uScript_Update>();
+   uScript_Update component = event_UnityEngine_GameObject_Instance_13.GetComponent<uScript_Update>();
    if ((null != component))
    {
       component.OnUpdate -= new uScript_Update.uScriptEventHandler (Instance_OnUpdate_13);
@@ -599,7 +599,7 @@ void Relay_In_7()
 }
       logic_uScriptAct_GetPositionAndRotation_Target_7 = owner_Connection_8;
       logic_uScriptAct_GetPositionAndRotation_uScriptAct_GetPositionAndRotation_7.In(logic_uScriptAct_GetPositionAndRotation_Target_7, logic_uScriptAct_GetPositionAndRotation_GetLocal_7, out logic_uScriptAct_GetPositionAndRotation_Position_7, out logic_uScriptAct_GetPositionAndRotation_Rotation_7, out logic_uScriptAct_GetPositionAndRotation_EulerAngles_7, out logic_uScriptAct_GetPositionAndRotation_Forward_7, out logic_uScriptAct_GetPositionAndRotation_Up_7, out logic_uScriptAct_GetPositionAndRotation_Right_7);
-      position_mouton = (Vector3)logic_uScriptAct_GetPositionAndRotation_Position_7;
+      position_mouton = logic_uScriptAct_GetPositionAndRotation_Position_7;
    }
    else
       {
@@ -727,7 +727,7 @@ void Relay_In_16()
 }
       logic_uScriptAct_GetAllChildren_Target_16 = owner_Connection_17;
       logic_uScriptAct_GetAllChildren_uScriptAct_GetAllChildren_16.In(logic_uScriptAct_GetAllChildren_Target_16, logic_uScriptAct_GetAllChildren_recursive_16, out logic_uScriptAct_GetAllChildren_FirstChild_16, out logic_uScriptAct_GetAllChildren_Children_16, out logic_uScriptAct_GetAllChildren_ChildrenCount_16);
-      local_the_child_UnityEngine_GameObject = (GameObject)logic_uScriptAct_GetAllChildren_FirstChild_16;
+      local_the_child_UnityEngine_GameObject = logic_uScriptAct_GetAllChildren_FirstChild_16;
    if (local_the_child_UnityEngine_GameObject_previous != local_the_child_UnityEngine_GameObject || m_RegisteredForEvents == false)
       {
       if ((null != local_the_child_UnityEngine_GameObject_previous))
@@ -801,7 +801,7 @@ void Relay_In_20()
             }
 }
 }
-      in_logic_uScriptAct_Destroy_Target_20.Add((GameObject)local_the_child_UnityEngine_GameObject);
+      in_logic_uScriptAct_Destroy_Target_20.Add(local_the_child_UnityEngine_GameObject);
       logic_uScriptAct_Destroy_Target_20 = in_logic_uScriptAct_Destroy_Target_20.ToArray();
       logic_uScriptAct_Destroy_uScriptAct_Destroy_20.In(logic_uScriptAct_Destroy_Target_20, logic_uScriptAct_Destroy_DelayTime_20);
       logic_uScriptAct_Destroy_WaitOneTick_20 = true;
@@ -850,7 +850,7 @@ void Relay_WaitOneTick_20()
             }
 }
 }
-      in_logic_uScriptAct_Destroy_Target_20.Add((GameObject)local_the_child_UnityEngine_GameObject);
+      in_logic_uScriptAct_Destroy_Target_20.Add(local_the_child_UnityEngine_GameObject);
       logic_uScriptAct_Destroy_Target_20 = in_logic_uScriptAct_Destroy_Target_20.ToArray();
       logic_uScriptAct_Destroy_WaitOneTick_20 = logic_uScriptAct_Destroy_uScriptAct_Destroy_20.WaitOneTick();
       if ( logic_uScriptAct_Destroy_WaitOneTick_20 == true && logic_uScriptAct_Destroy_uScriptAct_Destroy_20.Out == true )
@@ -887,9 +887,9 @@ void Relay_Play_21()
       {
          return;
 }
-   logic_uScriptAct_PlaySound_audioClip_21 = (AudioClip)sounddd;
+   logic_uScriptAct_PlaySound_audioClip_21 = sounddd;
    System.Collections.Generic.List<GameObject> in_logic_uScriptAct_PlaySound_target_21 = new System.Collections.Generic.List<GameObject>();
-   in_logic_uScriptAct_PlaySound_target_21.Add((GameObject)owner_Connection_44);
+   in_logic_uScriptAct_PlaySound_target_21.Add(owner_Connection_44);
    logic_uScriptAct_PlaySound_target_21 = in_logic_uScriptAct_PlaySound_target_21.ToArray();
    logic_uScriptAct_PlaySound_uScriptAct_PlaySound_21.Play(logic_uScriptAct_PlaySound_audioClip_21, logic_uScriptAct_PlaySound_target_21, logic_uScriptAct_PlaySound_volume_21, logic_uScriptAct_PlaySound_loop_21);
    }
@@ -907,9 +907,9 @@ void Relay_UpdateVolume_21()
       {
          return;
 }
-   logic_uScriptAct_PlaySound_audioClip_21 = (AudioClip)sounddd;
+   logic_uScriptAct_PlaySound_audioClip_21 = sounddd;
    System.Collections.Generic.List<GameObject> in_logic_uScriptAct_PlaySound_target_21 = new System.Collections.Generic.List<GameObject>();
-   in_logic_uScriptAct_PlaySound_target_21.Add((GameObject)owner_Connection_44);
+   in_logic_uScriptAct_PlaySound_target_21.Add(owner_Connection_44);
    logic_uScriptAct_PlaySound_target_21 = in_logic_uScriptAct_PlaySound_target_21.ToArray();
    logic_uScriptAct_PlaySound_uScriptAct_PlaySound_21.UpdateVolume(logic_uScriptAct_PlaySound_audioClip_21, logic_uScriptAct_PlaySound_target_21, logic_uScriptAct_PlaySound_volume_21, logic_uScriptAct_PlaySound_loop_21);
    }
@@ -927,9 +927,9 @@ void Relay_Stop_21()
       {
          return;
 }
-   logic_uScriptAct_PlaySound_audioClip_21 = (AudioClip)sounddd;
+   logic_uScriptAct_PlaySound_audioClip_21 = sounddd;
    System.Collections.Generic.List<GameObject> in_logic_uScriptAct_PlaySound_target_21 = new System.Collections.Generic.List<GameObject>();
-   in_logic_uScriptAct_PlaySound_target_21.Add((GameObject)owner_Connection_44);
+   in_logic_uScriptAct_PlaySound_target_21.Add(owner_Connection_44);
    logic_uScriptAct_PlaySound_target_21 = in_logic_uScriptAct_PlaySound_target_21.ToArray();
    logic_uScriptAct_PlaySound_uScriptAct_PlaySound_21.Stop(logic_uScriptAct_PlaySound_audioClip_21, logic_uScriptAct_PlaySound_target_21, logic_uScriptAct_PlaySound_volume_21, logic_uScriptAct_PlaySound_loop_21);
    }

@@ -29,8 +29,8 @@ public class Scie_scipt : uScriptLogic
     public float vitesse_scie;
     uScriptAct_MoveToLocation logic_uScriptAct_MoveToLocation_uScriptAct_MoveToLocation_0 = new uScriptAct_MoveToLocation( );
     UnityEngine.GameObject[] logic_uScriptAct_MoveToLocation_targetArray_0 = new UnityEngine.GameObject[] {};
-    UnityEngine.Vector3 logic_uScriptAct_MoveToLocation_location_0 = new Vector3( (float)0, (float)0, (float)0 );
-    bool logic_uScriptAct_MoveToLocation_asOffset_0 = (bool)false;
+    UnityEngine.Vector3 logic_uScriptAct_MoveToLocation_location_0 = new Vector3( 0, 0, 0 );
+    bool logic_uScriptAct_MoveToLocation_asOffset_0 = false;
     float logic_uScriptAct_MoveToLocation_totalTime_0;
     bool logic_uScriptAct_MoveToLocation_Out_0 = true;
     bool logic_uScriptAct_MoveToLocation_Cancelled_0 = true;
@@ -39,11 +39,11 @@ public class Scie_scipt : uScriptLogic
     UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_Target_7 = default(UnityEngine.GameObject);
     string logic_uScriptAct_GetChildrenByName_Name_7 = "Point_A";
     uScriptAct_GetChildrenByName.SearchType logic_uScriptAct_GetChildrenByName_SearchMethod_7;
-    bool logic_uScriptAct_GetChildrenByName_recursive_7 = (bool)false;
+    bool logic_uScriptAct_GetChildrenByName_recursive_7 = false;
     bool logic_uScriptAct_GetChildrenByName_Out_7 = true;
     UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_FirstChild_7;
     UnityEngine.GameObject[] logic_uScriptAct_GetChildrenByName_Children_7;
-    int logic_uScriptAct_GetChildrenByName_ChildrenCount_7 = (int)0;
+    int logic_uScriptAct_GetChildrenByName_ChildrenCount_7 = 0;
     bool logic_uScriptAct_GetChildrenByName_ChildrenFound_7 = true;
     bool logic_uScriptAct_GetChildrenByName_ChildrenNotFound_7 = true;
     UnityEngine.GameObject owner_Connection_10 = null;
@@ -51,16 +51,16 @@ public class Scie_scipt : uScriptLogic
     UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_Target_11 = default(UnityEngine.GameObject);
     string logic_uScriptAct_GetChildrenByName_Name_11 = "Point_B";
     uScriptAct_GetChildrenByName.SearchType logic_uScriptAct_GetChildrenByName_SearchMethod_11;
-    bool logic_uScriptAct_GetChildrenByName_recursive_11 = (bool)false;
+    bool logic_uScriptAct_GetChildrenByName_recursive_11 = false;
     bool logic_uScriptAct_GetChildrenByName_Out_11 = true;
     UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_FirstChild_11;
     UnityEngine.GameObject[] logic_uScriptAct_GetChildrenByName_Children_11;
-    int logic_uScriptAct_GetChildrenByName_ChildrenCount_11 = (int)0;
+    int logic_uScriptAct_GetChildrenByName_ChildrenCount_11 = 0;
     bool logic_uScriptAct_GetChildrenByName_ChildrenFound_11 = true;
     bool logic_uScriptAct_GetChildrenByName_ChildrenNotFound_11 = true;
     uScriptAct_GetPositionAndRotation logic_uScriptAct_GetPositionAndRotation_uScriptAct_GetPositionAndRotation_2 = new uScriptAct_GetPositionAndRotation( );
     UnityEngine.GameObject logic_uScriptAct_GetPositionAndRotation_Target_2 = default(UnityEngine.GameObject);
-    bool logic_uScriptAct_GetPositionAndRotation_GetLocal_2 = (bool)false;
+    bool logic_uScriptAct_GetPositionAndRotation_GetLocal_2 = false;
     UnityEngine.Vector3 logic_uScriptAct_GetPositionAndRotation_Position_2;
     UnityEngine.Quaternion logic_uScriptAct_GetPositionAndRotation_Rotation_2;
     UnityEngine.Vector3 logic_uScriptAct_GetPositionAndRotation_EulerAngles_2;
@@ -70,7 +70,7 @@ public class Scie_scipt : uScriptLogic
     bool logic_uScriptAct_GetPositionAndRotation_Out_2 = true;
     uScriptAct_GetPositionAndRotation logic_uScriptAct_GetPositionAndRotation_uScriptAct_GetPositionAndRotation_3 = new uScriptAct_GetPositionAndRotation( );
     UnityEngine.GameObject logic_uScriptAct_GetPositionAndRotation_Target_3 = default(UnityEngine.GameObject);
-    bool logic_uScriptAct_GetPositionAndRotation_GetLocal_3 = (bool)false;
+    bool logic_uScriptAct_GetPositionAndRotation_GetLocal_3 = false;
     UnityEngine.Vector3 logic_uScriptAct_GetPositionAndRotation_Position_3;
     UnityEngine.Quaternion logic_uScriptAct_GetPositionAndRotation_Rotation_3;
     UnityEngine.Vector3 logic_uScriptAct_GetPositionAndRotation_EulerAngles_3;
@@ -85,19 +85,19 @@ public class Scie_scipt : uScriptLogic
     UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_Target_15 = default(UnityEngine.GameObject);
     string logic_uScriptAct_GetChildrenByName_Name_15 = "Scie";
     uScriptAct_GetChildrenByName.SearchType logic_uScriptAct_GetChildrenByName_SearchMethod_15;
-    bool logic_uScriptAct_GetChildrenByName_recursive_15 = (bool)false;
+    bool logic_uScriptAct_GetChildrenByName_recursive_15 = false;
     bool logic_uScriptAct_GetChildrenByName_Out_15 = true;
     UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_FirstChild_15;
     UnityEngine.GameObject[] logic_uScriptAct_GetChildrenByName_Children_15;
-    int logic_uScriptAct_GetChildrenByName_ChildrenCount_15 = (int)0;
+    int logic_uScriptAct_GetChildrenByName_ChildrenCount_15 = 0;
     bool logic_uScriptAct_GetChildrenByName_ChildrenFound_15 = true;
     bool logic_uScriptAct_GetChildrenByName_ChildrenNotFound_15 = true;
     UnityEngine.GameObject event_UnityEngine_GameObject_Instance_14 = default(UnityEngine.GameObject);
     UnityEngine.GameObject event_UnityEngine_GameObject_Instance_22 = null;
     uScriptAct_MoveToLocation logic_uScriptAct_MoveToLocation_uScriptAct_MoveToLocation_19 = new uScriptAct_MoveToLocation( );
     UnityEngine.GameObject[] logic_uScriptAct_MoveToLocation_targetArray_19 = new UnityEngine.GameObject[] {};
-    UnityEngine.Vector3 logic_uScriptAct_MoveToLocation_location_19 = new Vector3( (float)0, (float)0, (float)0 );
-    bool logic_uScriptAct_MoveToLocation_asOffset_19 = (bool)false;
+    UnityEngine.Vector3 logic_uScriptAct_MoveToLocation_location_19 = new Vector3( 0, 0, 0 );
+    bool logic_uScriptAct_MoveToLocation_asOffset_19 = false;
     float logic_uScriptAct_MoveToLocation_totalTime_19;
     bool logic_uScriptAct_MoveToLocation_Out_19 = true;
     bool logic_uScriptAct_MoveToLocation_Cancelled_19 = true;
@@ -540,7 +540,7 @@ public class Scie_scipt : uScriptLogic
                 }
                 logic_uScriptAct_GetPositionAndRotation_Target_2 = local_9_UnityEngine_GameObject;
                 logic_uScriptAct_GetPositionAndRotation_uScriptAct_GetPositionAndRotation_2.In(logic_uScriptAct_GetPositionAndRotation_Target_2, logic_uScriptAct_GetPositionAndRotation_GetLocal_2, out logic_uScriptAct_GetPositionAndRotation_Position_2, out logic_uScriptAct_GetPositionAndRotation_Rotation_2, out logic_uScriptAct_GetPositionAndRotation_EulerAngles_2, out logic_uScriptAct_GetPositionAndRotation_Forward_2, out logic_uScriptAct_GetPositionAndRotation_Up_2, out logic_uScriptAct_GetPositionAndRotation_Right_2);
-                PointAposition = (UnityEngine.Vector3)logic_uScriptAct_GetPositionAndRotation_Position_2;
+                PointAposition = logic_uScriptAct_GetPositionAndRotation_Position_2;
             }
         }
         else
@@ -562,7 +562,7 @@ public class Scie_scipt : uScriptLogic
                 }
                 logic_uScriptAct_GetPositionAndRotation_Target_3 = local_12_UnityEngine_GameObject;
                 logic_uScriptAct_GetPositionAndRotation_uScriptAct_GetPositionAndRotation_3.In(logic_uScriptAct_GetPositionAndRotation_Target_3, logic_uScriptAct_GetPositionAndRotation_GetLocal_3, out logic_uScriptAct_GetPositionAndRotation_Position_3, out logic_uScriptAct_GetPositionAndRotation_Rotation_3, out logic_uScriptAct_GetPositionAndRotation_EulerAngles_3, out logic_uScriptAct_GetPositionAndRotation_Forward_3, out logic_uScriptAct_GetPositionAndRotation_Up_3, out logic_uScriptAct_GetPositionAndRotation_Right_3);
-                PointBposition = (UnityEngine.Vector3)logic_uScriptAct_GetPositionAndRotation_Position_3;
+                PointBposition = logic_uScriptAct_GetPositionAndRotation_Position_3;
             }
         }
         else
@@ -603,7 +603,7 @@ public class Scie_scipt : uScriptLogic
                 if( CheckDebugBreak( "a5112095-a7b8-43aa-be23-6b8def057b4e", "Get_Children_By_Name", new ContinueExecution( Relay_In_7 ) ) ){ return; }
                 logic_uScriptAct_GetChildrenByName_Target_7 = owner_Connection_8;
                 logic_uScriptAct_GetChildrenByName_uScriptAct_GetChildrenByName_7.In(logic_uScriptAct_GetChildrenByName_Target_7, logic_uScriptAct_GetChildrenByName_Name_7, logic_uScriptAct_GetChildrenByName_SearchMethod_7, logic_uScriptAct_GetChildrenByName_recursive_7, out logic_uScriptAct_GetChildrenByName_FirstChild_7, out logic_uScriptAct_GetChildrenByName_Children_7, out logic_uScriptAct_GetChildrenByName_ChildrenCount_7);
-                local_9_UnityEngine_GameObject = (UnityEngine.GameObject)logic_uScriptAct_GetChildrenByName_FirstChild_7;
+                local_9_UnityEngine_GameObject = logic_uScriptAct_GetChildrenByName_FirstChild_7;
                 if( (local_9_UnityEngine_GameObject_previous != local_9_UnityEngine_GameObject) || m_RegisteredForEvents == false )
                 {
                     local_9_UnityEngine_GameObject_previous = local_9_UnityEngine_GameObject;
@@ -631,7 +631,7 @@ public class Scie_scipt : uScriptLogic
                 if( CheckDebugBreak( "a9046ce1-1504-4d4e-9db5-bce788de4619", "Get_Children_By_Name", new ContinueExecution( Relay_In_11 ) ) ){ return; }
                 logic_uScriptAct_GetChildrenByName_Target_11 = owner_Connection_10;
                 logic_uScriptAct_GetChildrenByName_uScriptAct_GetChildrenByName_11.In(logic_uScriptAct_GetChildrenByName_Target_11, logic_uScriptAct_GetChildrenByName_Name_11, logic_uScriptAct_GetChildrenByName_SearchMethod_11, logic_uScriptAct_GetChildrenByName_recursive_11, out logic_uScriptAct_GetChildrenByName_FirstChild_11, out logic_uScriptAct_GetChildrenByName_Children_11, out logic_uScriptAct_GetChildrenByName_ChildrenCount_11);
-                local_12_UnityEngine_GameObject = (UnityEngine.GameObject)logic_uScriptAct_GetChildrenByName_FirstChild_11;
+                local_12_UnityEngine_GameObject = logic_uScriptAct_GetChildrenByName_FirstChild_11;
                 if( (local_12_UnityEngine_GameObject_previous != local_12_UnityEngine_GameObject) || m_RegisteredForEvents == false )
                 {
                     local_12_UnityEngine_GameObject_previous = local_12_UnityEngine_GameObject;
@@ -681,7 +681,7 @@ public class Scie_scipt : uScriptLogic
                 if( CheckDebugBreak( "76a84016-92f6-434e-bc5c-556033fdcc1a", "Get_Children_By_Name", new ContinueExecution( Relay_In_15 ) ) ){ return; }
                 logic_uScriptAct_GetChildrenByName_Target_15 = owner_Connection_16;
                 logic_uScriptAct_GetChildrenByName_uScriptAct_GetChildrenByName_15.In(logic_uScriptAct_GetChildrenByName_Target_15, logic_uScriptAct_GetChildrenByName_Name_15, logic_uScriptAct_GetChildrenByName_SearchMethod_15, logic_uScriptAct_GetChildrenByName_recursive_15, out logic_uScriptAct_GetChildrenByName_FirstChild_15, out logic_uScriptAct_GetChildrenByName_Children_15, out logic_uScriptAct_GetChildrenByName_ChildrenCount_15);
-                local_Scie_UnityEngine_GameObject = (UnityEngine.GameObject)logic_uScriptAct_GetChildrenByName_FirstChild_15;
+                local_Scie_UnityEngine_GameObject = logic_uScriptAct_GetChildrenByName_FirstChild_15;
                 if( (local_Scie_UnityEngine_GameObject_previous != local_Scie_UnityEngine_GameObject) || m_RegisteredForEvents == false )
                 {
                     local_Scie_UnityEngine_GameObject_previous = local_Scie_UnityEngine_GameObject;
@@ -779,18 +779,18 @@ public class Scie_scipt : uScriptLogic
 
     void UpdateEditorValues()
     {
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:9", (System.Object)local_9_UnityEngine_GameObject);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("21f66f5e-d6a8-4ff0-b9ab-3d250f7daa6f", (System.Object)local_9_UnityEngine_GameObject);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:12", (System.Object)local_12_UnityEngine_GameObject);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("ada0a961-a72e-49b1-a59c-bb469fa11123", (System.Object)local_12_UnityEngine_GameObject);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:PointBposition", (System.Object)PointBposition);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("0d9f0b45-7600-4d83-9ae7-2fef7a844c45", (System.Object)PointBposition);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:Scie", (System.Object)local_Scie_UnityEngine_GameObject);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("0677e159-7985-4d15-9237-96de334a7e5e", (System.Object)local_Scie_UnityEngine_GameObject);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:PointAposition", (System.Object)PointAposition);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("beae96f2-7ba6-4fb5-89c6-bf003028b5f2", (System.Object)PointAposition);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:vitesse_scie", (System.Object)vitesse_scie);
-        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("22ba9ba9-d442-4b4e-abc1-14e5b0669013", (System.Object)vitesse_scie);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:9", local_9_UnityEngine_GameObject);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("21f66f5e-d6a8-4ff0-b9ab-3d250f7daa6f", local_9_UnityEngine_GameObject);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:12", local_12_UnityEngine_GameObject);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("ada0a961-a72e-49b1-a59c-bb469fa11123", local_12_UnityEngine_GameObject);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:PointBposition", PointBposition);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("0d9f0b45-7600-4d83-9ae7-2fef7a844c45", PointBposition);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:Scie", local_Scie_UnityEngine_GameObject);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("0677e159-7985-4d15-9237-96de334a7e5e", local_Scie_UnityEngine_GameObject);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:PointAposition", PointAposition);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("beae96f2-7ba6-4fb5-89c6-bf003028b5f2", PointAposition);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("Scie_scipt.uscript:vitesse_scie", vitesse_scie);
+        uScript_MasterComponent.LatestMasterComponent.UpdateNodeValue("22ba9ba9-d442-4b4e-abc1-14e5b0669013", vitesse_scie);
     }
     private bool CheckDebugBreak( string guid, string name, ContinueExecution method )
     {

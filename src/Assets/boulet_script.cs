@@ -26,7 +26,7 @@ private delegate void ContinueExecution();
     private UnityEngine.GameObject local_boulet_UnityEngine_GameObject_previous = default(UnityEngine.GameObject);
     UnityEngine.Vector3 local_10_UnityEngine_Vector3 = default(UnityEngine.Vector3);
     // Editor Graph Variables
-    public UnityEngine.Vector3 ou_tu_va = new Vector3((float) 0, (float) 0, (float) 0);
+    public UnityEngine.Vector3 ou_tu_va = new Vector3(0, 0, 0);
     // Event Listeners
     private GameObject event_UnityEngine_GameObject_Instance_0 = null;
     private GameObject event_UnityEngine_GameObject_Instance_2 = null;
@@ -40,11 +40,11 @@ uScriptAct_GetChildrenByName logic_uScriptAct_GetChildrenByName_uScriptAct_GetCh
 UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_Target_3 = default(UnityEngine.GameObject);
 string logic_uScriptAct_GetChildrenByName_Name_3 = "tireur";
 uScriptAct_GetChildrenByName.SearchType logic_uScriptAct_GetChildrenByName_SearchMethod_3 = uScriptAct_GetChildrenByName.SearchType.ExactMatch;
-bool logic_uScriptAct_GetChildrenByName_recursive_3 = (bool) false;
+bool logic_uScriptAct_GetChildrenByName_recursive_3 = false;
 bool logic_uScriptAct_GetChildrenByName_Out_3 = true;
 UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_FirstChild_3 = default(UnityEngine.GameObject);
 UnityEngine.GameObject[] logic_uScriptAct_GetChildrenByName_Children_3 = default(UnityEngine.GameObject[]);
-int logic_uScriptAct_GetChildrenByName_ChildrenCount_3 = (int) 0;
+int logic_uScriptAct_GetChildrenByName_ChildrenCount_3 = 0;
 bool logic_uScriptAct_GetChildrenByName_ChildrenFound_3 = true;
 bool logic_uScriptAct_GetChildrenByName_ChildrenNotFound_3 = true;
 uScriptAct_SpawnPrefabAtLocation logic_uScriptAct_SpawnPrefabAtLocation_uScriptAct_SpawnPrefabAtLocation_8 = new uScriptAct_SpawnPrefabAtLocation( );
@@ -53,12 +53,12 @@ string logic_uScriptAct_SpawnPrefabAtLocation_ResourcePath_8 = @"";
 UnityEngine.Vector3 logic_uScriptAct_SpawnPrefabAtLocation_SpawnPosition_8 = new Vector3( );
 UnityEngine.Quaternion logic_uScriptAct_SpawnPrefabAtLocation_SpawnRotation_8 = new Quaternion( );
 string logic_uScriptAct_SpawnPrefabAtLocation_SpawnedName_8 = @"";
-bool logic_uScriptAct_SpawnPrefabAtLocation_Immediate_8 = (bool) true;
+bool logic_uScriptAct_SpawnPrefabAtLocation_Immediate_8 = true;
 UnityEngine.GameObject logic_uScriptAct_SpawnPrefabAtLocation_SpawnedGameObject_8 = default(UnityEngine.GameObject);
-int logic_uScriptAct_SpawnPrefabAtLocation_SpawnedInstancedID_8 = (int) 0;
+int logic_uScriptAct_SpawnPrefabAtLocation_SpawnedInstancedID_8 = 0;
 uScriptAct_GetPositionAndRotation logic_uScriptAct_GetPositionAndRotation_uScriptAct_GetPositionAndRotation_9 = new uScriptAct_GetPositionAndRotation( );
 UnityEngine.GameObject logic_uScriptAct_GetPositionAndRotation_Target_9 = default(UnityEngine.GameObject);
-bool logic_uScriptAct_GetPositionAndRotation_GetLocal_9 = (bool) false;
+bool logic_uScriptAct_GetPositionAndRotation_GetLocal_9 = false;
 bool logic_uScriptAct_GetPositionAndRotation_Out_9 = true;
 UnityEngine.Vector3 logic_uScriptAct_GetPositionAndRotation_Position_9 = default(UnityEngine.Vector3);
 UnityEngine.Quaternion logic_uScriptAct_GetPositionAndRotation_Rotation_9 = default(UnityEngine.Quaternion);
@@ -68,11 +68,11 @@ UnityEngine.Vector3 logic_uScriptAct_GetPositionAndRotation_Up_9 = default(Unity
 UnityEngine.Vector3 logic_uScriptAct_GetPositionAndRotation_Right_9 = default(UnityEngine.Vector3);
 uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_23 = new uScriptAct_Delay( );
 float logic_uScriptAct_Delay_Duration_23 = 2f;
-bool logic_uScriptAct_Delay_Immediate_23 = (bool) true;
-bool logic_uScriptAct_Delay_AfterDelay_23 = (bool) true;
-bool logic_uScriptAct_Delay_Stopped_23 = (bool) true;
-bool logic_uScriptAct_Delay_SingleFrame_23 = (bool) false;
-bool logic_uScriptAct_Delay_DrivenDelay_23 = (bool) false;
+bool logic_uScriptAct_Delay_Immediate_23 = true;
+bool logic_uScriptAct_Delay_AfterDelay_23 = true;
+bool logic_uScriptAct_Delay_Stopped_23 = true;
+bool logic_uScriptAct_Delay_SingleFrame_23 = false;
+bool logic_uScriptAct_Delay_DrivenDelay_23 = false;
     // Functions
 
     /// <summary>

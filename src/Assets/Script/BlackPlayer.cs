@@ -55,7 +55,7 @@ using UnityEngine.UI;
          timer = Mathf.RoundToInt(_nextfire - Time.time);
          if (timer >= 0)
          {
-             GameObject.Find("Canvas").transform.FindChild("Timer").GetChild(0).gameObject.GetComponent<Text>().text = timer.ToString(); ;
+             GameObject.Find("Canvas").transform.FindChild("Timer").GetChild(0).gameObject.GetComponent<Text>().text = timer.ToString();
          }
      }
      void FixedUpdate()

@@ -130,7 +130,7 @@ public partial class GameManager : MonoBehaviour
             {
                 _RescuedSheep++;
                 if (i > 0)
-                    _playerGUI[i-1].GetComponent<Image>().enabled = true; ;
+                    _playerGUI[i-1].GetComponent<Image>().enabled = true;
             }
             else if (i > 0)
                 _playerGUI[i-1].GetComponent<Image>().enabled = false;

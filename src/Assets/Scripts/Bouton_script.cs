@@ -60,14 +60,14 @@ public class Bouton_script : uScriptLogic
    //logic
    private uScriptCon_GameObjectHasTag logic_uScriptCon_GameObjectHasTag_uScriptCon_GameObjectHasTag_1 = new uScriptCon_GameObjectHasTag();
    private string[] logic_uScriptCon_GameObjectHasTag_Tag_1 = new string[] {"Player"};
-   private bool logic_uScriptCon_GameObjectHasTag_HasAllTags_1 = (bool)true;
-   private bool logic_uScriptCon_GameObjectHasTag_HasTag_1 = (bool)true;
-   private bool logic_uScriptCon_GameObjectHasTag_MissingTags_1 = (bool)true;
+   private bool logic_uScriptCon_GameObjectHasTag_HasAllTags_1 = true;
+   private bool logic_uScriptCon_GameObjectHasTag_HasTag_1 = true;
+   private bool logic_uScriptCon_GameObjectHasTag_MissingTags_1 = true;
    UnityEngine.GameObject event_UnityEngine_GameObject_GameObject_0 = default(UnityEngine.GameObject);
    bool logic_uScriptAct_Destroy_WaitOneTick_3 = false;
    private uScriptAct_Destroy logic_uScriptAct_Destroy_uScriptAct_Destroy_3 = new uScriptAct_Destroy( );
    private UnityEngine.GameObject[] logic_uScriptAct_Destroy_Target_3 = new UnityEngine.GameObject[] {};
-   private float logic_uScriptAct_Destroy_DelayTime_3 = (float)0.5;
+   private float logic_uScriptAct_Destroy_DelayTime_3 = 0.5f;
    private bool logic_uScriptAct_Destroy_Out_3 = true;
    private bool logic_uScriptAct_Destroy_ObjectsDestroyed_3 = true;
    UnityEngine.GameObject event_UnityEngine_GameObject_Instance_4 = default(UnityEngine.GameObject);
@@ -75,10 +75,10 @@ public class Bouton_script : uScriptLogic
    private uScriptAct_GetChildrenByName logic_uScriptAct_GetChildrenByName_uScriptAct_GetChildrenByName_5 = new uScriptAct_GetChildrenByName( );
    private string logic_uScriptAct_GetChildrenByName_Name_5 = "Porte";
    private uScriptAct_GetChildrenByName.SearchType logic_uScriptAct_GetChildrenByName_SearchMethod_5 = default(uScriptAct_GetChildrenByName.SearchType);
-   private bool logic_uScriptAct_GetChildrenByName_recursive_5 = (bool)false;
+   private bool logic_uScriptAct_GetChildrenByName_recursive_5 = false;
    UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_FirstChild_5 = default(UnityEngine.GameObject);
    UnityEngine.GameObject[] logic_uScriptAct_GetChildrenByName_Children_5 = default(UnityEngine.GameObject[]);
-   private int logic_uScriptAct_GetChildrenByName_ChildrenCount_5 = (int)0;
+   private int logic_uScriptAct_GetChildrenByName_ChildrenCount_5 = 0;
    private bool logic_uScriptAct_GetChildrenByName_Out_5 = true;
    private bool logic_uScriptAct_GetChildrenByName_ChildrenFound_5 = true;
    private bool logic_uScriptAct_GetChildrenByName_ChildrenNotFound_5 = true;
@@ -87,10 +87,10 @@ public class Bouton_script : uScriptLogic
    private uScriptAct_GetChildrenByName logic_uScriptAct_GetChildrenByName_uScriptAct_GetChildrenByName_11 = new uScriptAct_GetChildrenByName( );
    private string logic_uScriptAct_GetChildrenByName_Name_11 = "Bouton";
    private uScriptAct_GetChildrenByName.SearchType logic_uScriptAct_GetChildrenByName_SearchMethod_11 = default(uScriptAct_GetChildrenByName.SearchType);
-   private bool logic_uScriptAct_GetChildrenByName_recursive_11 = (bool)false;
+   private bool logic_uScriptAct_GetChildrenByName_recursive_11 = false;
    UnityEngine.GameObject logic_uScriptAct_GetChildrenByName_FirstChild_11 = default(UnityEngine.GameObject);
    UnityEngine.GameObject[] logic_uScriptAct_GetChildrenByName_Children_11 = default(UnityEngine.GameObject[]);
-   private int logic_uScriptAct_GetChildrenByName_ChildrenCount_11 = (int)0;
+   private int logic_uScriptAct_GetChildrenByName_ChildrenCount_11 = 0;
    private bool logic_uScriptAct_GetChildrenByName_Out_11 = true;
    private bool logic_uScriptAct_GetChildrenByName_ChildrenFound_11 = true;
    private bool logic_uScriptAct_GetChildrenByName_ChildrenNotFound_11 = true;

@@ -12,18 +12,18 @@ public class Win_transaction : uScriptLogic
    private bool m_Breakpoint;
    private const int MaxRelayCallCount = 1000;
    private int relayCallCount;
-   public System.Int32 quel_level = (int) 0;
-   private System.Int32 logic_uScriptAct_LoadLevelByIndex_index_3 = (int) 0;
+   public System.Int32 quel_level = 0;
+   private System.Int32 logic_uScriptAct_LoadLevelByIndex_index_3 = 0;
    private UnityEngine.GameObject event_UnityEngine_GameObject_Instance_0 = default(UnityEngine.GameObject);
    private uScriptAct_OnInputEventFilter logic_uScriptAct_OnInputEventFilter_uScriptAct_OnInputEventFilter_1 = new uScriptAct_OnInputEventFilter( );
    private UnityEngine.KeyCode logic_uScriptAct_OnInputEventFilter_KeyCode_1 = UnityEngine.KeyCode.Return;
-   private System.Boolean logic_uScriptAct_OnInputEventFilter_KeyDown_1 = (bool) true;
-   private System.Boolean logic_uScriptAct_OnInputEventFilter_KeyHeld_1 = (bool) true;
-   private System.Boolean logic_uScriptAct_OnInputEventFilter_KeyUp_1 = (bool) true;
+   private System.Boolean logic_uScriptAct_OnInputEventFilter_KeyDown_1 = true;
+   private System.Boolean logic_uScriptAct_OnInputEventFilter_KeyHeld_1 = true;
+   private System.Boolean logic_uScriptAct_OnInputEventFilter_KeyUp_1 = true;
    private uScriptAct_LoadLevelByIndex logic_uScriptAct_LoadLevelByIndex_uScriptAct_LoadLevelByIndex_3 = new uScriptAct_LoadLevelByIndex( );
-   private System.Boolean logic_uScriptAct_LoadLevelByIndex_destroyOtherObjects_3 = (bool) true;
-   private System.Boolean logic_uScriptAct_LoadLevelByIndex_blockUntilLoaded_3 = (bool) true;
-   private System.Boolean logic_uScriptAct_LoadLevelByIndex_Out_3 = (bool) true;
+   private System.Boolean logic_uScriptAct_LoadLevelByIndex_destroyOtherObjects_3 = true;
+   private System.Boolean logic_uScriptAct_LoadLevelByIndex_blockUntilLoaded_3 = true;
+   private System.Boolean logic_uScriptAct_LoadLevelByIndex_Out_3 = true;
    private uScript_GUI thisScriptsOnGuiListener;
    bool m_RegisteredForEvents = false;
    

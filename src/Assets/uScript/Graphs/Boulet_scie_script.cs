@@ -27,19 +27,19 @@ public class Boulet_scie_script : uScriptLogic
     uScriptCon_GameObjectHasTag logic_uScriptCon_GameObjectHasTag_uScriptCon_GameObjectHasTag_1 = new uScriptCon_GameObjectHasTag();
 
     string[] logic_uScriptCon_GameObjectHasTag_Tag_1 = { "Wall" };
-    bool logic_uScriptCon_GameObjectHasTag_HasAllTags_1 = (bool)true;
-    bool logic_uScriptCon_GameObjectHasTag_HasTag_1 = (bool)true;
-    bool logic_uScriptCon_GameObjectHasTag_MissingTags_1 = (bool)true;
-    float logic_uScriptAct_Destroy_DelayTime_4 = (float)0;
-    bool logic_uScriptAct_Destroy_WaitOneTick_4 = (bool)false;
+    bool logic_uScriptCon_GameObjectHasTag_HasAllTags_1 = true;
+    bool logic_uScriptCon_GameObjectHasTag_HasTag_1 = true;
+    bool logic_uScriptCon_GameObjectHasTag_MissingTags_1 = true;
+    float logic_uScriptAct_Destroy_DelayTime_4 = 0;
+    bool logic_uScriptAct_Destroy_WaitOneTick_4 = false;
 
     // Graph Inputs
     GameObject event_UnityEngine_GameObject_GameObject_0 = default(GameObject);
 
     uScriptAct_Destroy logic_uScriptAct_Destroy_uScriptAct_Destroy_4 = new uScriptAct_Destroy();
     GameObject[] logic_uScriptAct_Destroy_Target_4 = new GameObject[] {};
-    bool logic_uScriptAct_Destroy_Out_4 = (bool)true;
-    bool logic_uScriptAct_Destroy_ObjectsDestroyed_4 = (bool)true;
+    bool logic_uScriptAct_Destroy_Out_4 = true;
+    bool logic_uScriptAct_Destroy_ObjectsDestroyed_4 = true;
 
     private void SyncUnityHooks()
     {
@@ -56,10 +56,10 @@ public class Boulet_scie_script : uScriptLogic
             if (null != owner_Connection_2)
             {
                 uScript_Trigger proxy;
-                proxy = (uScript_Trigger)owner_Connection_2.GetComponent<uScript_Trigger>();
+                proxy = owner_Connection_2.GetComponent<uScript_Trigger>();
                 if (null == proxy)
                 {
-                    proxy = (uScript_Trigger)owner_Connection_2.AddComponent<uScript_Trigger>();
+                    proxy = owner_Connection_2.AddComponent<uScript_Trigger>();
                 }
 
                 if (null != proxy)
@@ -85,10 +85,10 @@ public class Boulet_scie_script : uScriptLogic
         if (m_RegisteredForEvents == false && null != owner_Connection_2)
         {
             uScript_Trigger proxy;
-            proxy = (uScript_Trigger)owner_Connection_2.GetComponent<uScript_Trigger>();
+            proxy = owner_Connection_2.GetComponent<uScript_Trigger>();
             if (null == proxy)
             {
-                proxy = (uScript_Trigger)owner_Connection_2.AddComponent<uScript_Trigger>();
+                proxy = owner_Connection_2.AddComponent<uScript_Trigger>();
             }
 
             if (null != proxy)
@@ -109,7 +109,7 @@ public class Boulet_scie_script : uScriptLogic
     {
         if (null != owner_Connection_2)
         {
-            uScript_Trigger component = (uScript_Trigger)owner_Connection_2.GetComponent<uScript_Trigger>();
+            uScript_Trigger component = owner_Connection_2.GetComponent<uScript_Trigger>();
             if (null != component)
             {
                 component.OnEnterTrigger -= Instance_OnEnterTrigger_0;
@@ -221,7 +221,7 @@ public class Boulet_scie_script : uScriptLogic
 
     private void Relay_OnEnterTrigger_0()
     {
-        if (CheckDebugBreak("d49f5ee6-27fe-49fb-8da5-2138fd374a50", "Trigger_Event", (ContinueExecution)this.Relay_OnEnterTrigger_0))
+        if (CheckDebugBreak("d49f5ee6-27fe-49fb-8da5-2138fd374a50", "Trigger_Event", Relay_OnEnterTrigger_0))
         {
             return;
         }
@@ -238,7 +238,7 @@ public class Boulet_scie_script : uScriptLogic
 
     private void Relay_OnExitTrigger_0()
     {
-        if (CheckDebugBreak("d49f5ee6-27fe-49fb-8da5-2138fd374a50", "Trigger_Event", (ContinueExecution)this.Relay_OnExitTrigger_0))
+        if (CheckDebugBreak("d49f5ee6-27fe-49fb-8da5-2138fd374a50", "Trigger_Event", Relay_OnExitTrigger_0))
         {
             return;
         }
@@ -253,7 +253,7 @@ public class Boulet_scie_script : uScriptLogic
 
     private void Relay_WhileInsideTrigger_0()
     {
-        if (CheckDebugBreak("d49f5ee6-27fe-49fb-8da5-2138fd374a50", "Trigger_Event", (ContinueExecution)this.Relay_WhileInsideTrigger_0))
+        if (CheckDebugBreak("d49f5ee6-27fe-49fb-8da5-2138fd374a50", "Trigger_Event", Relay_WhileInsideTrigger_0))
         {
             return;
         }
@@ -272,7 +272,7 @@ public class Boulet_scie_script : uScriptLogic
         bool test = default(bool);
         if (relayCallCount++ < MaxRelayCallCount)
         {
-            if (CheckDebugBreak("8cd6711f-50d9-471a-b2e8-5a7005b63e25", "GameObject_Has_Tag", (ContinueExecution)this.Relay_In_1))
+            if (CheckDebugBreak("8cd6711f-50d9-471a-b2e8-5a7005b63e25", "GameObject_Has_Tag", Relay_In_1))
             {
                 return;
             }
@@ -300,7 +300,7 @@ public class Boulet_scie_script : uScriptLogic
     {
         if (relayCallCount++ < MaxRelayCallCount)
         {
-            if (CheckDebugBreak("dae1238b-3a18-41ea-a9a9-9c635a967c0e", "Destroy", (ContinueExecution)this.Relay_In_4))
+            if (CheckDebugBreak("dae1238b-3a18-41ea-a9a9-9c635a967c0e", "Destroy", Relay_In_4))
             {
                 return;
             }

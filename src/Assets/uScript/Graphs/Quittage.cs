@@ -24,7 +24,7 @@ public class Quittage : uScriptLogic
     #region Variables
     GameObject event_UnityEngine_GameObject_Instance_0 = null;
     uScriptAct_OnInputEventFilter logic_uScriptAct_OnInputEventFilter_uScriptAct_OnInputEventFilter_1 = new uScriptAct_OnInputEventFilter( );
-    KeyCode logic_uScriptAct_OnInputEventFilter_KeyCode_1 = (KeyCode)27;
+    KeyCode logic_uScriptAct_OnInputEventFilter_KeyCode_1 = KeyCode.Escape;
     bool logic_uScriptAct_OnInputEventFilter_KeyDown_1 = true;
     bool logic_uScriptAct_OnInputEventFilter_KeyHeld_1 = true;
     bool logic_uScriptAct_OnInputEventFilter_KeyUp_1 = true;
