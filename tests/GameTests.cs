@@ -1,4 +1,4 @@
-// Tests of the game's jobs (GAPS.md section 5) and the rules they rest on, played through the example's levels.
+// Tests of what the game does and the rules it rests on, played through the example's levels.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
@@ -36,7 +36,7 @@ public class GameTests
         Assert.True((expected - actual).magnitude < tolerance, "expected " + expected + ", got " + actual);
     }
 
-    // Job 1: a click sends the leader there, turning; a click on a sheep is ignored; it slows to _decreaseSpeed once a sheep follows.
+    // A click sends the leader there, turning; a click on a sheep is ignored; it slows to _decreaseSpeed once a sheep follows.
     [Fact]
     public void LeaderWalksToTheClickTurningAndSlowsWithAFollower()
     {
@@ -53,7 +53,7 @@ public class GameTests
         Near(new Vector3(3, 0.5f, -6.08f), Pos("SheepLeader")); // 52 frames at 2 u/s, not 4
     }
 
-    // Jobs 2 and 6: the moving leader rescues an idle sheep (sound, sparkles above it, it follows); the count, HUD and game over.
+    // The moving leader rescues an idle sheep (sound, sparkles above it, it follows); the count, HUD and game over.
     [Fact]
     public void RescueSpawnsSparklesAndCountsOnTheHud()
     {
@@ -72,7 +72,7 @@ public class GameTests
         Assert.True((bool)typeof(GameManager).GetField("_gameover", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(gm));
     }
 
-    // Job 3: every special sheep, once rescued, trails the leader's wayPoint.
+    // Every special sheep, once rescued, trails the leader's wayPoint.
     [Theory]
     [InlineData(1, new[] { "BlackSheep", "IndianSheep", "JewSheep" }, new[] { "click 9 0", "wait 3", "click -9 0", "wait 9", "click 0 8", "wait 6" })]
     [InlineData(2, new[] { "RussianSheep" }, new[] { "click 9 0", "wait 4" })]
@@ -88,7 +88,7 @@ public class GameTests
         Assert.Equal(sheep.Length, Manager()._RescuedSheep);
     }
 
-    // Job 4: a following sheep's key makes it active, a click gives its target, it goes there after its delay, control returns to the leader.
+    // A following sheep's key makes it active, a click gives its target, it goes there after its delay, control returns to the leader.
     [Theory]
     [InlineData(1, "click 9 0", "Alpha2", "BlackSheep", "click 6 -4", 6, -4)]
     [InlineData(1, "click -9 0", "Alpha3", "IndianSheep", "click -6 -4", -6, -4)]
@@ -108,7 +108,7 @@ public class GameTests
         Assert.Equal(State.WaitForInput, Sheep("SheepLeader").getState());
     }
 
-    // Job 5: a click on a following sheep makes it the active one.
+    // A click on a following sheep makes it the active one.
     [Fact]
     public void ClickOnAFollowerMakesItActive()
     {
@@ -120,7 +120,7 @@ public class GameTests
         Assert.Equal(State.Idle, Sheep("SheepLeader").getState());
     }
 
-    // Job 7: registered timeline players in state Trigger die and leave Past / Future; reset() loads level 0.
+    // Registered timeline players in state Trigger die and leave Past / Future; reset() loads level 0.
     [Fact]
     public void TimelinePlayersLeavePastAndFuture()
     {
@@ -146,7 +146,7 @@ public class GameTests
         Assert.Equal(0, Application.loadedLevel);
     }
 
-    // Job 8: the camera orbits the leader, mouse buttons turn it, the wheel zooms within -10..70, W and I go to player/player2;
+    // The camera orbits the leader, mouse buttons turn it, the wheel zooms within -10..70, W and I go to player/player2;
     // Instance is the level's camera, kept through a level change with the new level's players.
     [Fact]
     public void CameraTurnsZoomsAndForwardsKeys()
@@ -177,7 +177,7 @@ public class GameTests
         Assert.DoesNotContain(Log, line => line.StartsWith("Exception:")); // following the new leader again
     }
 
-    // Job 9: the ocean material gets _OceanRadiusSqr and _OceanCenterPosWorld each frame.
+    // The ocean material gets _OceanRadiusSqr and _OceanCenterPosWorld each frame.
     [Fact]
     public void OceanFieldFeedsItsMaterial()
     {
@@ -194,7 +194,7 @@ public class GameTests
         Assert.Equal(new[] { 1f, 2, 3, 4 }, new[] { v.x, v.y, v.z, v.w });
     }
 
-    // Jobs 19 and 10: the saw on the leader's body: BrutalDeath there bursting props, the body removed, the sound, the level reloaded 2 s later.
+    // The saw on the leader's body: BrutalDeath there bursting props, the body removed, the sound, the level reloaded 2 s later.
     [Fact]
     public void SawKillsTheLeaderInAGoreBurstAndReloads()
     {
@@ -220,7 +220,7 @@ public class GameTests
         Assert.NotNull(Go("SheepLeader").transform.Find("Body"));
     }
 
-    // Job 11: Return on the menu loads level nlou (1).
+    // Return on the menu loads level nlou (1).
     [Fact]
     public void MenuReturnStartsLevelOne()
     {
@@ -230,7 +230,7 @@ public class GameTests
         Assert.NotNull(Go("SheepLeader"));
     }
 
-    // Job 12: Escape quits.
+    // Escape quits.
     [Fact]
     public void EscapeQuits()
     {
@@ -240,7 +240,7 @@ public class GameTests
         Assert.Contains("[quit]", Log);
     }
 
-    // Job 13: Return on the win screen loads level quel_level (0).
+    // Return on the win screen loads level quel_level (0).
     [Fact]
     public void WinScreenReturnGoesToTheMenu()
     {
@@ -250,7 +250,7 @@ public class GameTests
         Assert.NotNull(Go("_uScript").GetComponent<debut_Component>());
     }
 
-    // Job 14: the leader (tagged "fin") reaching the exit loads level 0.
+    // The leader (tagged "fin") reaching the exit loads level 0.
     [Fact]
     public void ExitLoadsTheMenu()
     {
@@ -259,7 +259,7 @@ public class GameTests
         Assert.Equal(0, Application.loadedLevel);
     }
 
-    // Job 15: the leader's body on "Bouton" opens "Porte" and removes it after 0.5 s; stepping on it again then is harmless.
+    // The leader's body on "Bouton" opens "Porte" and removes it after 0.5 s; stepping on it again then is harmless.
     [Fact]
     public void ButtonOpensAndRemovesTheDoor()
     {
@@ -275,7 +275,7 @@ public class GameTests
         Assert.DoesNotContain(Log, line => line.StartsWith("Exception:"));
     }
 
-    // Job 16: the saw goes back and forth between Point_A and Point_B, vitesse_scie (2) seconds a leg.
+    // The saw goes back and forth between Point_A and Point_B, vitesse_scie (2) seconds a leg.
     [Fact]
     public void SawShuttlesBetweenItsPoints()
     {
@@ -289,7 +289,7 @@ public class GameTests
         Near(a, Pos("Scie"), 0.1f);
     }
 
-    // Jobs 17 and 18: every 2 s the cannon spawns a "Boulet_scie" at "tireur" pushed at ou_tu_va; a wall destroys it.
+    // Every 2 s the cannon spawns a "Boulet_scie" at "tireur" pushed at ou_tu_va; a wall destroys it.
     [Fact]
     public void CannonFiresBallsThatBreakOnWalls()
     {
@@ -306,7 +306,7 @@ public class GameTests
         Near(new Vector3(13.5f, 0.5f, 14), Pos("Boulet_scie(Clone)")); // the next one, 2 s later
     }
 
-    // Rule (jobs 1, 4): a wall ahead stops the leader (waiting for input) and a special sheep (idle, control back to the leader).
+    // A wall ahead stops the leader (waiting for input) and a special sheep (idle, control back to the leader).
     [Theory]
     [InlineData(1, "SheepLeader", State.WaitForInput, new[] { "click 0 -15", "wait 3" })]
     [InlineData(2, "RussianSheep", State.Idle, new[] { "click 9 0", "wait 4", "key Alpha2", "click 9 -15", "wait 5" })]
@@ -319,7 +319,7 @@ public class GameTests
         Assert.Equal(State.WaitForInput, Sheep("SheepLeader").getState());
     }
 
-    // Rule (job 4): a commanded sheep stays put for _delay (3 s, the Black sheep counting it down in Canvas/Timer), then goes.
+    // A commanded sheep stays put for _delay (3 s, the Black sheep counting it down in Canvas/Timer), then goes.
     [Fact]
     public void SpecialSheepWaitsItsDelay()
     {
@@ -334,7 +334,7 @@ public class GameTests
         Assert.True((start - Pos("BlackSheep")).magnitude > 0.5f);
     }
 
-    // Rule (job 2): a leader standing still (waiting for input) touching an idle sheep doesn't rescue it.
+    // A leader standing still (waiting for input) touching an idle sheep doesn't rescue it.
     [Fact]
     public void StillLeaderRescuesNobody()
     {
@@ -348,7 +348,7 @@ public class GameTests
         Assert.DoesNotContain("[sound] Detect: Baa", Log);
     }
 
-    // Rule (job 6): each following sheep lights its own HUD slot (sheep i, image i - 1).
+    // Each following sheep lights its own HUD slot (sheep i, image i - 1).
     [Fact]
     public void EachFollowerHasItsHudSlot()
     {
@@ -359,7 +359,7 @@ public class GameTests
         Assert.True(On("ActivatedSheepFour"));
     }
 
-    // Rule (job 4): the key of a sheep that isn't following changes nothing.
+    // The key of a sheep that isn't following changes nothing.
     [Fact]
     public void KeyOfAnIdleSheepDoesNothing()
     {
@@ -370,7 +370,7 @@ public class GameTests
         Assert.DoesNotContain(Log, line => line.StartsWith("Change my object"));
     }
 
-    // Rule (job 7): a level that registers no timeline player runs its frames without exceptions.
+    // A level that registers no timeline player runs its frames without exceptions.
     [Fact]
     public void NoTimelinePlayerNoException()
     {
