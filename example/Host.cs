@@ -50,7 +50,7 @@ public static partial class Host
             else
             {
                 PlayerLoop.MousePosition = Camera.main.WorldToScreenPoint(new Vector3(a, 0, b));
-                Hold(0, 0.02f);
+                Hold(0, Time.deltaTime);
             }
         }
         else if (w[0] == "hold" && two && (a == 0 || a == 1 || a == 2)) Hold((int)a, b);
@@ -58,7 +58,7 @@ public static partial class Host
             for (int i = 0; i < Math.Abs((int)a) && !PlayerLoop.Quitting; i++)
             {
                 PlayerLoop.Scroll = Math.Sign(a) * 0.1f; // one notch of the wheel a frame
-                Frames(0.02f);
+                Frames(Time.deltaTime);
             }
         else Print(Usage);
         Flush();
@@ -72,12 +72,12 @@ public static partial class Host
         PlayerLoop.Mouse(button, true);
         Frames(seconds);
         PlayerLoop.Mouse(button, false);
-        Frames(0.02f);
+        Frames(Time.deltaTime);
     }
 
     static void Frames(float seconds)
     {
-        for (int n = (int)Math.Round(seconds / 0.02); n > 0 && !PlayerLoop.Quitting; n--) PlayerLoop.Frame();
+        for (int n = (int)Math.Round(seconds / Time.deltaTime); n > 0 && !PlayerLoop.Quitting; n--) PlayerLoop.Frame();
     }
 
     // Unity console's Collapse: identical consecutive lines once, with their count.
